@@ -2114,10 +2114,23 @@ namespace DXTControl
 			foreach(ListViewItem item in listViewProjects.Items)
 			{
 				MenuItem menu = new MenuItem(item.Text);
+				menu.Click += new System.EventHandler(this.menuItemNotifyStartProfile_Click);
 				menuItemNotifyStart.MenuItems.Add(menu);
 				Console.WriteLine(menu.Index);
 			}
 
+		}
+
+		/// <summary>
+		/// Starts the profile at the clicked item's place in the list, as menuItemStart_Click does
+		/// for the selected one.
+		/// </summary>
+		private void menuItemNotifyStartProfile_Click(object sender, System.EventArgs e)
+		{
+			GetConfigInformation();
+			ApplicationConfig config = (ApplicationConfig)listViewProjects.Items[((MenuItem)sender).Index].Tag;
+			config.Save();
+			config.Start();
 		}
 
 		/// <summary>

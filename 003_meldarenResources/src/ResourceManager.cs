@@ -366,9 +366,12 @@ namespace meldaren.Resources
 		{
 			try
 			{
-				// Any failure in the XML lookup, such as an absent culture or entry, drops to the
-				// base lookup. That lookup uses the current UI culture, not the culture passed in.
-				return GetOwnString(name, culture);
+				// Any failure in the XML lookup, such as an absent culture or entry, and an empty
+				// result, as when no XML is loaded, drops to the base lookup. That lookup uses the
+				// current UI culture, not the culture passed in.
+				string result = GetOwnString(name, culture);
+				if(result.Length != 0)
+					return result;
 			}
 			catch
 			{

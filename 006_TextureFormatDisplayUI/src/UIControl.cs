@@ -85,6 +85,7 @@ namespace TextureFormatDisplayUI
 				}
 				// A missing attribute gives an empty string, which clears the box.
 				this.textBoxHotKey.Text = plugin.GetAttribute("HotKey");
+				this.listViewFormats.Items.Clear();
 				XmlNodeList textureNodes = plugin.GetElementsByTagName("Texture");
 				foreach(XmlElement tex in textureNodes)
 				{
@@ -107,8 +108,9 @@ namespace TextureFormatDisplayUI
 				return;
 			}
 
-			ListViewItem newitem = this.listViewFormats.Items.Add(formatstr);
+			ListViewItem newitem = this.listViewFormats.Items.Add(GetFormatName((UInt32)Convert.ToInt32(formatstr)));
 			newitem.SubItems.Add(valuestr);
+			newitem.Tag = Color.FromArgb(Convert.ToInt32(valuestr));
 		}
 
 		protected string GetXmlConfig()
@@ -120,8 +122,14 @@ namespace TextureFormatDisplayUI
 			plugin.SetAttribute("HotKey", this.textBoxHotKey.Text);
 			doc.AppendChild(plugin);
 
-			// Only the type and hotkey are written; no Texture elements are produced, so the list
-			// is not part of the saved settings.
+			// One Texture element per item: the format code and the colour as its ARGB value.
+			foreach(ListViewItem item in this.listViewFormats.Items)
+			{
+				XmlElement texture = doc.CreateElement("Texture");
+				texture.SetAttribute("Format", GetFormat(item.Text).ToString());
+				texture.SetAttribute("Color", ((Color)item.Tag).ToArgb().ToString());
+				plugin.AppendChild(texture);
+			}
 			return doc.InnerXml;
 		}
 

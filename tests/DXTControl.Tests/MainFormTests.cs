@@ -136,6 +136,8 @@ namespace DXTControl.Tests
 			Assert.Equal("DirectX Tweaker Config", Registry.ClassesRoot.OpenSubKey(".dxtp").GetValue(null));
 			Assert.EndsWith("\\Plugins\\", (string)Registry.LocalMachine.OpenSubKey(@"SOFTWARE\meldaren\DXTweaker").GetValue("PluginPath"));
 			Assert.False(Get<TextBox>(form, "textBoxName").Enabled);
+			Assert.Equal("Projects", Get<Control>(form, "projectsPane").Text);
+			Assert.Equal("Properties", Get<Control>(form, "projectPropertiesPane").Text);
 		}
 	
 		[Fact]
@@ -287,7 +289,10 @@ namespace DXTControl.Tests
 
 			ContextMenu menu = Get<ContextMenu>(form, "contextMenuNotify");
 			typeof(Menu).Assembly.GetType("System.Windows.Forms.ContextMenu").GetMethod("OnPopup", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(menu, new object[] {EventArgs.Empty});
-			Assert.Equal("Game", Get<MenuItem>(form, "menuItemNotifyStart").MenuItems[0].Text);
+			MenuItem profile = Get<MenuItem>(form, "menuItemNotifyStart").MenuItems[0];
+			Assert.Equal("Game", profile.Text);
+			profile.PerformClick();
+			Assert.Equal("tray in " + ConfigFolder, WaitForOutput());
 			Get<MenuItem>(form, "menuItemNotifyShow").PerformClick();
 			Assert.Equal(FormWindowState.Normal, form.WindowState);
 			Get<MenuItem>(form, "menuItemNotifyClose").PerformClick();

@@ -43,7 +43,7 @@ namespace DXTControl.Tests
 		[InlineData("Wireframe", "<Plugin Type=\"Wireframe\" HotKey=\"W\" />")]
 		[InlineData("ShaderDisplay", "<Plugin Type=\"ShaderDisplay\" HotKey=\"F9\"><Version Name=\"DirectX 7\" Color=\"-16711936\" /></Plugin>")]
 		[InlineData("ShaderGrabber", "<Plugin Type=\"ShaderGrabber\" SingleFile=\"0\" File=\"a.shader\" Path=\"shaders\" />")]
-		[InlineData("TextureFormatDisplay", "<Plugin Type=\"TextureFormatDisplay\" HotKey=\"F10\" />")]
+		[InlineData("TextureFormatDisplay", "<Plugin Type=\"TextureFormatDisplay\" HotKey=\"F10\"><Texture Format=\"21\" Color=\"-16711936\" /><Texture Format=\"1146639409\" Color=\"-1\" /></Plugin>")]
 		public void PanelShowsItsControlsAndKeepsItsConfig(string typename, string config)
 		{
 			Control panel = CreatePanel(typename);
@@ -54,9 +54,12 @@ namespace DXTControl.Tests
 					Assert.True(control.Visible, control.Name);
 					Assert.True(panel.ClientRectangle.Contains(control.Bounds), control.Name + " " + control.Bounds);
 				}
+				// The main window keeps a panel and loads it again for each profile.
+				((IUIControl)panel).Config = config;
 				((IUIControl)panel).Config = config;
 				string saved = ((IUIControl)panel).Config;
-				foreach(string attribute in new string[] {"HotKey=\"", "Color=\"-16711936\"", "Path=\"shaders\""})
+				Assert.Equal(config.Split(new string[] {"<Texture"}, 0).Length, saved.Split(new string[] {"<Texture"}, 0).Length);
+				foreach(string attribute in new string[] {"HotKey=\"", "Color=\"-16711936\"", "Path=\"shaders\"", "Format=\"1146639409\""})
 					if(config.Contains(attribute))
 						Assert.Contains(config.Substring(config.IndexOf(attribute)).Split(' ')[0], saved);
 
