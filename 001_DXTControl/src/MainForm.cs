@@ -1783,6 +1783,8 @@ namespace DXTControl
 
 		private void menuItemDelete_Click(object sender, System.EventArgs e)
 		{
+			if(currentItem == null)
+				return;
 			string confirmdelete = resources.GetString("DeleteConfiguration", "en-US");
 			resources.SetString("DeleteConfiguration", ref confirmdelete);
 			if(MessageBox.Show(confirmdelete, this.Text, MessageBoxButtons.YesNo) == DialogResult.Yes)

@@ -180,12 +180,16 @@ namespace DXTControl.Tests
 		}
 
 		[Fact]
-		public void DeleteAfterConfirmationRemovesTheFile()
+		public void DeleteAfterConfirmationRemovesTheSelectedFile()
 		{
 			string file = WriteProfile("Gone", "");
 			Open(true);
-			Select("Gone");
 			Button delete = Get<Button>(form, "buttonDeleteProject");
+			// With no profile selected nothing is asked and nothing is deleted.
+			Assert.Null(Answer("Yes", delegate { delete.PerformClick(); }));
+			Assert.True(form.Visible && File.Exists(file));
+
+			Select("Gone");
 			Answer("No", delegate { delete.PerformClick(); });
 			Assert.True(File.Exists(file));
 

@@ -70,6 +70,20 @@ namespace DXTControl.Tests
 		}
 
 		[Fact]
+		public void ShaderGrabberEnablesOnlyTheChosenTargetsBoxes()
+		{
+			Control panel = CreatePanel("ShaderGrabber");
+			using(Form form = Show(panel))
+			{
+				string[] boxes = {"textBoxFile", "buttonFile", "textBoxPath", "buttonPath"};
+				Func<string> enabled = delegate { return string.Join(" ", Array.ConvertAll(boxes, name => MainFormTests.Get<Control>(panel, name).Enabled.ToString())); };
+				Assert.Equal("True True False False", enabled());
+				MainFormTests.Get<RadioButton>(panel, "radioButtonMultiFile").Checked = true;
+				Assert.Equal("False False True True", enabled());
+			}
+		}
+
+		[Fact]
 		public void ShaderDisplayPaintsEachVersionInItsColour()
 		{
 			Control panel = CreatePanel("ShaderDisplay");
