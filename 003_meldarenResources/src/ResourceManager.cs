@@ -188,7 +188,7 @@ namespace meldaren.Resources
 										{
 											// get the balloon tooltip object in the form
 											field = GetVariableFromForm(form, "ballonToolTip");
-											ToolTipLibrary.BallonToolTip ballonToolTip = (ToolTipLibrary.BallonToolTip)field.GetValue(form);
+											ToolTipLibrary.BallonToolTip ballonToolTip = field == null ? null : (ToolTipLibrary.BallonToolTip)field.GetValue(form);
 											// check whether there really is a balloon tooltip control
 											if(ballonToolTip != null)
 												ballonToolTip.SetToolTip((Control)obj, (string)GetOwnString(String.Format("{0}.{1}", objectpart[1], prop.Name), culture));
@@ -201,7 +201,7 @@ namespace meldaren.Resources
 										if(miset != null)
 										{
 											// set the correct member
-											miset.Invoke(obj, new object[1] {GetObject(String.Format("{0}.{1}", objectpart[1], prop.Name))});
+											miset.Invoke(obj, new object[1] {GetObject(String.Format("{0}.{1}", objectpart[1], prop.Name), culture)});
 										}
 									}
 								}
@@ -305,7 +305,7 @@ namespace meldaren.Resources
 										if(miset != null)
 										{
 											// set the correct member
-											miset.Invoke(control, new object[1] {GetObject(String.Format("{0}.{1}", objectpart[1], prop.Name))});
+											miset.Invoke(control, new object[1] {GetObject(String.Format("{0}.{1}", objectpart[1], prop.Name), culture)});
 										}
 									}
 								}

@@ -233,7 +233,8 @@ namespace DXTControl.Tests
 		public void LanguageFileIsReadForTheCulture()
 		{
 			string xml = Path.Combine(Folder, "DXTControl.xml");
-			File.WriteAllText(xml, "<languages><de-DE><NewProgram>Neues Programm</NewProgram><MainForm.projectsPane><Text>Projekte</Text></MainForm.projectsPane></de-DE></languages>");
+			File.WriteAllText(xml, "<languages><de-DE><NewProgram>Neues Programm</NewProgram><MainForm.projectsPane><Text>Projekte</Text></MainForm.projectsPane></de-DE>" +
+				"<fr-FR><MainForm.projectsPane><Text>Projets</Text></MainForm.projectsPane><MainForm.labelName><Text>Nom</Text></MainForm.labelName></fr-FR></languages>");
 			CultureInfo culture = Thread.CurrentThread.CurrentCulture;
 			Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
 			try
@@ -242,6 +243,13 @@ namespace DXTControl.Tests
 				Assert.Equal("Projekte", Get<Control>(form, "projectsPane").Text);
 				Get<Button>(form, "buttonNew").PerformClick();
 				Assert.Equal("Neues Programm", List.Items[0].Text);
+
+				// A culture asked for by name is read for every value, not the current one.
+				meldaren.Resources.ResourceManager resources = Get<meldaren.Resources.ResourceManager>(form, "resources");
+				resources.SetPropertiesFromResources(Get<Control>(form, "tabPageApp").Controls, null, "fr-FR");
+				Assert.Equal("Nom", Get<Label>(form, "labelName").Text);
+				resources.SetPropertiesFromResources(form, "fr-FR");
+				Assert.Equal("Projets", Get<Control>(form, "projectsPane").Text);
 			}
 			finally
 			{
