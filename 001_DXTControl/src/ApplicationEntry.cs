@@ -59,7 +59,8 @@ namespace DXTControl
 					}
 
 					// is only one filename left?
-					if(args.Length==2 && args[1].Length>0)
+					args = Array.FindAll(args, delegate(string arg) { return arg.Length>0; });
+					if(args.Length==2)
 					{
 						// direct start configuration
 						if(DirectStart(args[1])==false)

@@ -1916,10 +1916,10 @@ namespace DXTControl
 			if(textBoxName.Text.Length == 0 || textBoxName.Text == newprog)
 			{
 				// The name becomes the file name without extension, and only while it is empty or
-				// still the default. For "C:\Games\run.exe", index is 8 and iindex is 12, so
-				// Substring(9, 3) gives "run".
+				// still the default and the file name has an extension. For "C:\Games\run.exe",
+				// index is 8 and iindex is 12, so Substring(9, 3) gives "run".
 				int iindex = path.LastIndexOf('.');
-				if(iindex != -1)
+				if(iindex > index)
 					textBoxName.Text = path.Substring(index+1, iindex-index-1);
 			}
 		}
@@ -1994,7 +1994,10 @@ namespace DXTControl
 				config.PluginConfig.Remove(type);
 				return;
 			}
-			config.PluginConfig[currenttype] = ((DXCTPlugin.IUIControl)currentplugin).Config;
+			// The checked type's settings come from its control when it is shown, else from a new
+			// control's defaults.
+			Control control = (type == currenttype && currentplugin != null) ? currentplugin : CreateControlForType(type);
+			config.PluginConfig[type] = ((DXCTPlugin.IUIControl)control).Config;
 			settingsChanged = true;
 		}
 

@@ -80,12 +80,14 @@ namespace DXTControl
 		{
 			// An extension key that already maps to the wanted type name is left untouched; only a
 			// missing or differing default value is rewritten.
+			bool changed = false;
 			if (!CheckExtensionKey(extension, name))
 			{
 				if (!AddExtensionKey(extension, name))
 				{
 					return false;
 				}
+				changed = true;
 			}
 			if (!CheckTypeShell(name, executeable))
 			{
@@ -93,8 +95,11 @@ namespace DXTControl
 				{
 					return false;
 				}
-				// The shell is notified only when the open command was written. If just the
-				// extension key changed, no notification is sent.
+				changed = true;
+			}
+			// The shell is notified when the extension key or the open command was written.
+			if (changed)
+			{
 				SHChangeNotify(SHChangeNotifyEvent.SHCNE_ASSOCCHANGED, SHChangeNotifyFlag.SHCNF_IDLIST, IntPtr.Zero, IntPtr.Zero);
 			}
 			return true;
@@ -120,6 +125,7 @@ namespace DXTControl
 				// A default value of another registry type makes the cast throw, and the catch
 				// reports that as "not registered".
 				string def = (string) key.GetValue(null);
+				key.Close();
 				if (def != name)
 				{
 					return false;
@@ -153,6 +159,7 @@ namespace DXTControl
 					return false;
 				}
 				key.SetValue(null, name);
+				key.Close();
 			}
 			catch
 			{
@@ -178,6 +185,7 @@ namespace DXTControl
 					return false;
 				}
 				string def = (string) key.GetValue(null);
+				key.Close();
 				// This string must match the one written in AddTypeShell exactly. For an
 				// executable path C:\a\b.exe, the expected value is "C:\a\b.exe" "%1".
 				if (def != '"' + executeable + "\" \"%1\"")
@@ -214,6 +222,7 @@ namespace DXTControl
 				// Both paths are quoted so that spaces in the executable or in the opened file's
 				// path stay one argument each.
 				key.SetValue(null, '"' + executeable + "\" \"%1\"");
+				key.Close();
 			}
 			catch
 			{

@@ -95,10 +95,10 @@ namespace DXTControl.Tests
 		}
 
 		/// <summary>
-		/// Answers the next dialog the handler opens with the button of the given text and
-		/// returns that dialog's type name.
+		/// Answers the next dialog the handler opens with the button of the given text, after
+		/// typing the given text, if any, into its focused box, and returns that dialog's type name.
 		/// </summary>
-		static string Answer(string button, Action open)
+		static string Answer(string button, Action open, string type = null)
 		{
 			string shown = null;
 			System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
@@ -112,6 +112,8 @@ namespace DXTControl.Tests
 							{
 								timer.Stop();
 								shown = dialog.GetType().Name;
+								if(type != null)
+									dialog.ActiveControl.Text = type;
 								((Button)control).PerformClick();
 								return;
 							}
@@ -173,6 +175,16 @@ namespace DXTControl.Tests
 			Assert.True(saved.Load(fileA));
 			Assert.Equal(new object[] {"Renamed", "-x", Folder, 2, true, false}, new object[] {saved.Name, saved.CommandLine, saved.WorkPath, saved.DX9SupportMode, saved.LegacySupport, saved.DX8Support});
 
+			// Browsing sets the work folder to the program's own, also for a dotted folder and a
+			// file name with no extension.
+			string program = Path.Combine(Folder, "my.dir", "run");
+			Directory.CreateDirectory(Path.GetDirectoryName(program));
+			File.WriteAllText(program, "");
+			program = program.Replace('/', '\\');
+			SetText("textBoxName", "");
+			Answer("Open", delegate { Get<Button>(form, "buttonBrowse").PerformClick(); }, program);
+			Assert.Equal(program.Substring(0, program.Length - 4), Get<TextBox>(form, "textBoxDXPath").Text);
+
 			SetText("textBoxArg", "-y");
 			form.Close();
 			Assert.True(saved.Load(fileB));
@@ -219,11 +231,16 @@ namespace DXTControl.Tests
 		public void DirectStartLaunchesTheProfileWithoutWindowAndRefusesABadFile()
 		{
 			WriteProfile("Direct", "direct");
-			ProcessStartInfo start = new ProcessStartInfo("mono", "'.\\DXTControl.exe' '" + ConfigFolder + "\\Direct.dxtp'");
-			start.WorkingDirectory = Folder;
-			start.UseShellExecute = false;
-			Assert.True(Process.Start(start).WaitForExit(30000));
-			Assert.Equal("direct in " + ConfigFolder, WaitForOutput());
+			// The switches are consumed and leave the profile the one argument.
+			foreach(string switches in new string[] {"", "NOSHELL language:en-US "})
+			{
+				File.Delete(Output);
+				ProcessStartInfo start = new ProcessStartInfo("mono", "'.\\DXTControl.exe' " + switches + "'" + ConfigFolder + "\\Direct.dxtp'");
+				start.WorkingDirectory = Folder;
+				start.UseShellExecute = false;
+				Assert.True(Process.Start(start).WaitForExit(30000), switches);
+				Assert.Equal("direct in " + ConfigFolder, WaitForOutput());
+			}
 
 			File.WriteAllText(Path.Combine(ConfigFolder, "bad.dxtp"), "<NoProfile />");
 			Assert.False(new DirectStarter().Start(ConfigFolder + "\\bad.dxtp"));
@@ -265,15 +282,19 @@ namespace DXTControl.Tests
 			Open(true);
 			Select("Game");
 			CheckedListBox plugins = Get<CheckedListBox>(form, "checkedListBoxPlugins");
+			// A plug-in checked while no panel or another one's is shown starts from its defaults.
+			plugins.SetItemChecked(plugins.Items.IndexOf("Shader Display"), true);
 			plugins.SelectedItem = "Wireframe";
 			Control panel = Get<Panel>(form, "panel").Controls.Cast<Control>().Single(control => control.Visible);
 			plugins.SetItemChecked(plugins.SelectedIndex, true);
 			Get<TextBox>(panel, "textBoxHotKey").Text = "w";
+			plugins.SetItemChecked(plugins.Items.IndexOf("Shader Grabber"), true);
 			form.Close();
 
 			ApplicationConfig saved = new ApplicationConfig(null);
 			Assert.True(saved.Load(file));
 			Assert.Equal("<Plugin Type=\"Wireframe\" HotKey=\"W\" />", saved.PluginConfig["Wireframe"]);
+			Assert.Equal(new string[] {"ShaderDisplay", "ShaderGrabber", "Wireframe"}, saved.PluginConfig.Keys.Cast<string>().OrderBy(type => type));
 		}
 
 		[Fact]
