@@ -1956,7 +1956,7 @@ namespace DXTControl
 			currentplugin = null;
 			// gwt selected plugin
 			string dispname = (string)checkedListBoxPlugins.SelectedItem;
-			currenttype = GetTypenameFromDisplayname((string)dispname);
+			currenttype = GetTypenameFromDisplayname(dispname);
 			if(plugincontrols.ContainsKey(currenttype))
 				currentplugin = (Control)plugincontrols[currenttype];
 			else
@@ -2070,8 +2070,7 @@ namespace DXTControl
 		{
 			if (m.Msg == WM_SYSCOMMAND)
 			{
-				IntPtr wparam = m.WParam;
-				if (wparam.ToInt32() == IDM_ABOUT)
+				if (m.WParam.ToInt32() == IDM_ABOUT)
 				{
 					AboutForm dlgAbout = new AboutForm();
 					dlgAbout.ShowDialog();

@@ -22,8 +22,7 @@ namespace NullRenderUI
 	
 
 		public System.Windows.Forms.Control CreateUIControl() {
-			UIControl uc=new UIControl();
-			return uc;
+			return new UIControl();
 		}
 		#endregion
 

@@ -83,10 +83,9 @@ namespace ShaderGrabberUI
 				//プロパティ設定
 				this.textBoxFile.Text = xe.GetAttribute("File");
 				this.textBoxPath.Text = xe.GetAttribute("Path");
-				string bl = xe.GetAttribute("SingleFile");
 				// Only the exact value "1" selects single-file mode; a missing attribute, "0" or
 				// "true" all mean separate files.
-				bool b = bl=="1"?true:false;
+				bool b = xe.GetAttribute("SingleFile")=="1";
 				// Multi is set before One so the two CheckedChanged handlers leave the enabled
 				// state matching the final choice.
 				this.radioButtonMultiFile.Checked = !b;

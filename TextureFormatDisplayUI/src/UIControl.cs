@@ -86,8 +86,7 @@ namespace TextureFormatDisplayUI
 				// A missing attribute gives an empty string, which clears the box.
 				this.textBoxHotKey.Text = plugin.GetAttribute("HotKey");
 				this.listViewFormats.Items.Clear();
-				XmlNodeList textureNodes = plugin.GetElementsByTagName("Texture");
-				foreach(XmlElement tex in textureNodes)
+				foreach(XmlElement tex in plugin.GetElementsByTagName("Texture"))
 				{
 					LoadTexture(tex);
 				}

@@ -106,8 +106,7 @@ namespace meldaren.Resources
 			Type type = form.GetType();
 			// Only non-public instance fields declared on the form's own class are found. Public
 			// fields and fields inherited from a base form return null and are skipped.
-			FieldInfo fi = type.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly);
-			return fi;
+			return type.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly);
 		}
 
 		/// <summary>
@@ -191,7 +190,7 @@ namespace meldaren.Resources
 											ToolTipLibrary.BallonToolTip ballonToolTip = field == null ? null : (ToolTipLibrary.BallonToolTip)field.GetValue(form);
 											// check whether there really is a balloon tooltip control
 											if(ballonToolTip != null)
-												ballonToolTip.SetToolTip((Control)obj, (string)GetOwnString(String.Format("{0}.{1}", objectpart[1], prop.Name), culture));
+												ballonToolTip.SetToolTip((Control)obj, GetOwnString(String.Format("{0}.{1}", objectpart[1], prop.Name), culture));
 										}
 									}
 									else
@@ -296,7 +295,7 @@ namespace meldaren.Resources
 									{
 										// check whether there are tooltips to set
 										if(prop.Name == "Tooltip" && toolTip != null)
-											toolTip.SetToolTip(control, (string)GetOwnString(String.Format("{0}.{1}", objectpart[1], prop.Name), culture));
+											toolTip.SetToolTip(control, GetOwnString(String.Format("{0}.{1}", objectpart[1], prop.Name), culture));
 									}
 									else
 									{
@@ -335,7 +334,7 @@ namespace meldaren.Resources
 			if(languages == null)
 				return "";
 
-			XmlElement cultureElement = (XmlElement)languages["languages"][culture];
+			XmlElement cultureElement = languages["languages"][culture];
 
 			string[] parts = name.Split('.');
 
@@ -345,12 +344,12 @@ namespace meldaren.Resources
 				case 1:
 					// A single-part name reads a direct child of the culture element. InnerXml
 					// keeps any markup inside it as text.
-					return ((XmlNode)cultureElement[name]).InnerXml;
+					return cultureElement[name].InnerXml;
 				case 2:
 					// A two-part name "button1.Text" is looked up as the element
 					// "<BaseName>.button1" and then its child "Text". A missing element throws,
 					// and GetString turns that into the compiled fallback.
-					return ((XmlNode)((XmlNode)cultureElement[String.Format("{0}.{1}", this.BaseName, parts[0])])[parts[1]]).InnerText;
+					return cultureElement[String.Format("{0}.{1}", this.BaseName, parts[0])][parts[1]].InnerText;
 			}
 
 			return "";

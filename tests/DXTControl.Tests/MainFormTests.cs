@@ -13,7 +13,7 @@ using Xunit;
 namespace DXTControl.Tests
 {
 	/// <summary>
-	/// The jobs of the main window, driven through its own controls and handlers. The window
+	/// What the main window does, driven through its own controls and handlers. The window
 	/// keeps its profiles in Config\ beside the runner, as it does beside DXTControl.exe.
 	/// </summary>
 	public class MainFormTests : IDisposable
